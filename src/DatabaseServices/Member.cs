@@ -1,0 +1,350 @@
+#region
+
+using System;
+using System.Runtime.InteropServices;
+using System.ComponentModel;
+
+using Autodesk.AutoCAD.Runtime;
+
+using Autodesk.Aec.Geometry;
+
+using Autodesk.AutoCAD.DatabaseServices;
+
+using Autodesk.Aec.Runtime;
+
+using Autodesk.Aec.DatabaseServices;
+
+using Autodesk.Aec.Structural.Geometry;
+
+#endregion
+
+namespace Autodesk.Aec.Structural.DatabaseServices;
+
+/// <summary>
+/// Wraps a native structural member. The three collections below are created lazily and cached, so
+/// each property returns the same instance every time it is read.
+/// </summary>
+[global::Autodesk.AutoCAD.Runtime.Wrapper("AecsDbMember")]
+public sealed class Member : LayoutTool
+{
+    private TrimPlaneCollection m_pPlanes;
+
+    private MemberBodyModifierCollection m_pBodyModifiers;
+
+    private MemberInterferenceCollection m_pInterferences;
+
+    /// <summary>
+    /// Each native call below is followed by GC.KeepAlive, so the wrapper, and with it the native
+    /// object, stays alive until the call returns.
+    /// </summary>
+    internal unsafe AecsDbMember* GetImpObj()
+    {
+        void* value = ((nint)UnmanagedObject).ToPointer();
+        GC.KeepAlive(this);
+        return (AecsDbMember*)value;
+    }
+
+    protected internal Member(nint unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete )
+        : base(unmanagedPointer, autoDelete)
+    {
+    }
+
+    [Category("Dimensions")]
+    public unsafe Justification Justification
+    {
+        get
+        {
+            global::AecStructural.Justification result = Module1.rc(GetImpObj());
+            GC.KeepAlive(this);
+            return (Justification)result;
+        }
+        set
+        {
+            // Interop.Check turns a failing native status into an exception, so a rejected value
+            // never fails silently.
+            Interop.Check((int)Module1.rd(GetImpObj(), (global::AecStructural.Justification)value));
+            GC.KeepAlive(this);
+        }
+    }
+
+    [Category("General")]
+    public unsafe MemberType MemberType
+    {
+        get
+        {
+            global::AecStructural.MemberType result = Module1.qz(GetImpObj());
+            GC.KeepAlive(this);
+            return (MemberType)result;
+        }
+        set
+        {
+            Interop.Check((int)Module1.ra(GetImpObj(), (global::AecStructural.MemberType)value));
+            GC.KeepAlive(this);
+        }
+    }
+
+    [Category("Dimensions")]
+    [UnitType(UnitType.Distance)]
+    public unsafe double StartOffset
+    {
+        get
+        {
+            double result = Module1.qy(GetImpObj());
+            GC.KeepAlive(this);
+            return result;
+        }
+        set
+        {
+            Interop.Check((int)Module1.qx(GetImpObj(), value));
+            GC.KeepAlive(this);
+        }
+    }
+
+    [Category("Dimensions")]
+    [UnitType(UnitType.Distance)]
+    public unsafe double EndOffset
+    {
+        get
+        {
+            double result = Module1.qw(GetImpObj());
+            GC.KeepAlive(this);
+            return result;
+        }
+        set
+        {
+            Interop.Check((int)Module1.qv(GetImpObj(), value));
+            GC.KeepAlive(this);
+        }
+    }
+
+    /// <summary>
+    /// Sets both offsets in one native call instead of two property writes, so no intermediate
+    /// state with only one offset changed is ever applied.
+    /// </summary>
+    public unsafe void SetStartEndOffset(double startOffset, double endOffset)
+    {
+        Interop.Check((int)Module1.qu(GetImpObj(), startOffset, endOffset));
+        GC.KeepAlive(this);
+    }
+
+    [Category("Dimensions")]
+    [UnitType(UnitType.Angle)]
+    public unsafe double Roll
+    {
+        get
+        {
+            double result = Module1.qt(GetImpObj());
+            GC.KeepAlive(this);
+            return result;
+        }
+        set
+        {
+            Interop.Check((int)Module1.qs(GetImpObj(), value));
+            GC.KeepAlive(this);
+        }
+    }
+
+    [Category("Miscellaneous")]
+    public unsafe TrimType AutoTrim
+    {
+        get
+        {
+            global::AecStructural.TrimType result = Module1.pz(GetImpObj());
+            GC.KeepAlive(this);
+            return (TrimType)result;
+        }
+        set
+        {
+            Interop.Check((int)Module1.qa(GetImpObj(), (global::AecStructural.TrimType)value));
+            GC.KeepAlive(this);
+        }
+    }
+
+    [Category("ADVANCED")]
+    public TrimPlaneCollection TrimPlanes
+    {
+        get
+        {
+            // Lazy creation: the collection only keeps a reference back to this member and reads
+            // the native data on each access, so caching it holds no stale state.
+            if (m_pPlanes == null)
+            {
+                m_pPlanes = new TrimPlaneCollection(this);
+            }
+            return m_pPlanes;
+        }
+    }
+
+    /// <summary>
+    /// Returns a fresh bounding box that the native call fills in. A negative index is rejected
+    /// before any native work is done.
+    /// </summary>
+    public unsafe BoundBox2d FindExtentsAtNode(DetailLevel detailLevel, int index, int priority)
+    {
+        if (index < 0)
+        {
+            throw new ArgumentOutOfRangeException("index");
+        }
+        BoundBox2d boundBox2d = new BoundBox2d();
+        AecsDbMember* db = GetImpObj();
+        AecGeBoundBox2d* ptr;
+        // The box was just created, so this check always takes the first branch and passes the
+        // box's own native storage for the call to fill.
+        if (boundBox2d != null)
+        {
+            var impObj = boundBox2d.UnmanagedObject;
+            ptr = (AecGeBoundBox2d*)impObj.ToPointer();
+        }
+        else
+        {
+            ptr = null;
+        }
+        // The arguments go to the native call in the order detail level, index, box pointer,
+        // priority, which differs from this method's parameter order.
+        Interop.Check((int)Module1.qr(db, (global::AecStructural.DetailLevel)detailLevel, index, ptr, priority));
+        GC.KeepAlive(this);
+        return boundBox2d;
+    }
+
+    [Category("Miscellaneous")]
+    public sealed override unsafe bool SupportsBaseCurveCommands
+    {
+        [return: MarshalAs(UnmanagedType.U1)]
+        get
+        {
+            bool result = Module1.qq(GetImpObj());
+            GC.KeepAlive(this);
+            return result;
+        }
+    }
+
+    [Category("Dimensions")]
+    [UnitType(UnitType.Distance)]
+    public unsafe double Length
+    {
+        get
+        {
+            double result = Module1.qn(GetImpObj());
+            GC.KeepAlive(this);
+            return result;
+        }
+    }
+
+    [Category("General")]
+    public unsafe GeometryType GeometryType
+    {
+        get
+        {
+            global::AecStructural.GeomType result = Module1.ql(GetImpObj());
+            GC.KeepAlive(this);
+            return (GeometryType)result;
+        }
+    }
+
+    [Category("Dimensions")]
+    public unsafe OverallJustification JustificationOverallExtents
+    {
+        get
+        {
+            global::AecStructural.OverallJustification result = Module1.qj(GetImpObj());
+            GC.KeepAlive(this);
+            return (OverallJustification)result;
+        }
+        set
+        {
+            Interop.Check((int)Module1.qk(GetImpObj(), (global::AecStructural.OverallJustification)value));
+            GC.KeepAlive(this);
+        }
+    }
+
+    [Category("Dimensions")]
+    public unsafe ComponentsJustification JustificationComponentsExtents
+    {
+        get
+        {
+            global::AecStructural.ComponentsJustification result = Module1.qh(GetImpObj());
+            GC.KeepAlive(this);
+            return (ComponentsJustification)result;
+        }
+        set
+        {
+            Interop.Check((int)Module1.qi(GetImpObj(), (global::AecStructural.ComponentsJustification)value));
+            GC.KeepAlive(this);
+        }
+    }
+
+    [Category("General")]
+    public unsafe bool IsSimple
+    {
+        [return: MarshalAs(UnmanagedType.U1)]
+        get
+        {
+            byte result;
+            // Normalizes the native result to 0 or 1 before it is returned as a one-byte bool.
+            if (!Module1.qc(GetImpObj()))
+            {
+                result = 0;
+            }
+            else
+            {
+                result = 1;
+            }
+            GC.KeepAlive(this);
+            return (byte)result != 0;
+        }
+    }
+
+    [Category("ADVANCED")]
+    public MemberBodyModifierCollection BodyModifiers
+    {
+        get
+        {
+            if (m_pBodyModifiers == null)
+            {
+                m_pBodyModifiers = new MemberBodyModifierCollection(this);
+            }
+            return m_pBodyModifiers;
+        }
+    }
+
+    [Category("ADVANCED")]
+    public MemberInterferenceCollection Interferences
+    {
+        get
+        {
+            if (m_pInterferences == null)
+            {
+                m_pInterferences = new MemberInterferenceCollection(this);
+            }
+            return m_pInterferences;
+        }
+    }
+
+    /// <summary>
+    /// Reads the same native count as BodyModifiers.Count.
+    /// </summary>
+    [Category("Ui")]
+    public unsafe int BodyModifierCount
+    {
+        get
+        {
+            int result = Module1.px(GetImpObj());
+            GC.KeepAlive(this);
+            return result;
+        }
+    }
+
+    /// <summary>
+    /// Reads the same native count as Interferences.Count.
+    /// </summary>
+    [Category("Ui")]
+    public unsafe int InterferencesCount
+    {
+        get
+        {
+            int result = Module1.pw(GetImpObj());
+            GC.KeepAlive(this);
+            return result;
+        }
+    }
+}
