@@ -19,19 +19,6 @@ public enum Connections
     None = 16,
 }
 
-namespace DatabaseServices {
-/// <summary>
-/// Controls justification for set of components relative to the baseline
-/// </summary>
-public enum ComponentsJustification
-{
-    /// <summary>
-    /// The zero member is the default for an unset field.
-    /// </summary>
-    HighestPriority = 0,
-    JustifyAll = 1,
-}
-
 /// <summary>
 /// A member's display representation to engage.  Display representations are engaged
 /// in one of a three levels: low, medium, and high.  An display representation engaged
@@ -46,6 +33,19 @@ public enum DetailLevel
     Low = 0,
     Medium = 1,
     High = 2,
+}
+
+namespace DatabaseServices {
+/// <summary>
+/// Controls justification for set of components relative to the baseline
+/// </summary>
+public enum ComponentsJustification
+{
+    /// <summary>
+    /// The zero member is the default for an unset field.
+    /// </summary>
+    HighestPriority = 0,
+    JustifyAll = 1,
 }
 
 /// <summary>

@@ -1,3 +1,6 @@
+global using AecAecGe;
+global using AcGe;
+global using AecAcDb;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
@@ -17,6 +20,8 @@ internal struct AecsMemberInterference
     #pragma warning disable CS0169
     private long w_;
     #pragma warning restore CS0169
+
+    internal enum ShrinkWrapEffect { Ignore = 0, Additive = 1, Subtractive = 2 }
 }
 
 [NativeCppClass]
@@ -66,6 +71,8 @@ internal struct AecsMemberNodeId
     #pragma warning disable CS0169
     private long w_;
     #pragma warning restore CS0169
+
+    internal enum RelativeEnd { Start = 0, End = 1 }
 }
 
 [NativeCppClass]
@@ -99,6 +106,7 @@ internal struct AecStructuralMemberNode
     #pragma warning restore CS0169
 }
 
+namespace AecAecGe {
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 32)]
 internal struct AecGeBoundBox2d
@@ -106,6 +114,7 @@ internal struct AecGeBoundBox2d
     #pragma warning disable CS0169
     private double _;
     #pragma warning restore CS0169
+}
 }
 
 [NativeCppClass]
@@ -183,6 +192,7 @@ internal struct NativeBlock24D
     #pragma warning restore CS0169
 }
 
+namespace AecAcDb {
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct AcDb2dPolyline
@@ -190,6 +200,7 @@ internal struct AcDb2dPolyline
     #pragma warning disable CS0169
     private long w_;
     #pragma warning restore CS0169
+}
 }
 
 [NativeCppClass]
@@ -245,6 +256,7 @@ internal struct AcGePoint2d
     #pragma warning restore CS0169
 }
 
+namespace AecAecGe {
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 168)]
 internal struct AecGeProfile
@@ -252,6 +264,7 @@ internal struct AecGeProfile
     #pragma warning disable CS0169
     private long w_;
     #pragma warning restore CS0169
+}
 }
 
 [NativeCppClass]
@@ -261,6 +274,8 @@ internal struct AecsMemberBodyModifier
     #pragma warning disable CS0169
     private long w_;
     #pragma warning restore CS0169
+
+    internal enum OperationType { Additive = 0, Subtractive = 1, Replace = 2 }
 }
 
 [NativeCppClass]
@@ -408,6 +423,7 @@ internal struct AcRxObject
     #pragma warning restore CS0169
 }
 
+namespace AcGe {
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct AcGePlane
@@ -415,6 +431,7 @@ internal struct AcGePlane
     #pragma warning disable CS0169
     private long w_;
     #pragma warning restore CS0169
+}
 }
 
 [NativeCppClass]
@@ -638,6 +655,7 @@ internal struct NativeBlock28
     #pragma warning restore CS0169
 }
 
+namespace AecAcDb {
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct AcDbPolyline
@@ -646,7 +664,9 @@ internal struct AcDbPolyline
     private long w_;
     #pragma warning restore CS0169
 }
+}
 
+namespace AcGe {
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct AcGeCurve2d
@@ -654,6 +674,7 @@ internal struct AcGeCurve2d
     #pragma warning disable CS0169
     private long w_;
     #pragma warning restore CS0169
+}
 }
 
 [NativeCppClass]
@@ -681,4 +702,15 @@ internal struct AecsDictMemberStyle
     #pragma warning disable CS0169
     private long w_;
     #pragma warning restore CS0169
+}
+
+namespace AModeler {
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+internal struct Body
+{
+    #pragma warning disable CS0169
+    private long w_;
+    #pragma warning restore CS0169
+}
 }

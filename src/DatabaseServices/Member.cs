@@ -10,11 +10,9 @@ using Autodesk.Aec.Geometry;
 
 using Autodesk.AutoCAD.DatabaseServices;
 
-using Autodesk.Aec.Runtime;
 
 using Autodesk.Aec.DatabaseServices;
 
-using Autodesk.Aec.Structural.Geometry;
 
 #endregion
 

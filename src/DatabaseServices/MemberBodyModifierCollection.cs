@@ -7,7 +7,6 @@ using System.ComponentModel;
 
 using Autodesk.AutoCAD.Runtime;
 
-using Autodesk.Aec.Runtime;
 
 using Autodesk.Aec.DatabaseServices;
 

@@ -64,6 +64,22 @@ namespace Autodesk.Aec.Structural.DatabaseServices
         }
 
         [return: MarshalAs(UnmanagedType.Bool)]
+        public bool Contains(Autodesk.Aec.Structural.DatabaseServices.MemberComponent value)
+        {
+            throw new System.InvalidOperationException();
+        }
+
+        public int IndexOf(Autodesk.Aec.Structural.DatabaseServices.MemberComponent value)
+        {
+            throw new System.InvalidOperationException();
+        }
+
+        public void Remove(Autodesk.Aec.Structural.DatabaseServices.MemberComponent value)
+        {
+            throw new System.InvalidOperationException();
+        }
+
+        [return: MarshalAs(UnmanagedType.Bool)]
         bool IList.Contains(object value)
         {
             return Contains((Autodesk.Aec.Structural.DatabaseServices.MemberComponent)(value));
@@ -139,6 +155,10 @@ namespace Autodesk.Aec.Structural.DatabaseServices
                 {
                     throw new System.ArgumentOutOfRangeException("index");
                 }
+            }
+            set
+            {
+                throw new System.InvalidOperationException();
             }
         }
 

@@ -7,7 +7,6 @@ using System.ComponentModel;
 
 using Autodesk.AutoCAD.Runtime;
 
-using Autodesk.Aec.Runtime;
 
 using Autodesk.Aec.DatabaseServices;
 
@@ -81,6 +80,15 @@ public sealed partial class MemberInterferenceCollection : IList
             // first, with InvalidCastException.
             throw new InvalidOperationException();
         }
+    }
+
+    public unsafe int Add(MemberInterference value)
+    {
+        // Hands the interference's native object to the member. After this, the member owns it.
+        Interop.Check((int)NativeMethods.AddInterference(m_pMember.GetImpObj(), value.GetImpObj()));
+        Interop.SetAutoDelete(value, false);
+        GC.KeepAlive(this);
+        return Count - 1;
     }
 
     int IList.Add(object value)

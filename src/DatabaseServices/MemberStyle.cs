@@ -9,7 +9,6 @@ using Autodesk.AutoCAD.Runtime;
 
 using Autodesk.Aec.DatabaseServices;
 
-using Autodesk.Aec.Structural.Runtime;
 
 #endregion
 

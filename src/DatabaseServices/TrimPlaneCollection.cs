@@ -16,7 +16,7 @@ namespace Autodesk.Aec.Structural.DatabaseServices;
 public sealed partial class TrimPlaneCollection : IList
 {
     /// <summary>
-    /// A view over the member's trim planes. Reading items, Add, Insert and Count come from the
+    /// A view over the member's trim planes. Add, Insert, RemoveAt, Clear and Count come from the
     /// other part of this partial class.
     /// </summary>
     private Member m_pMember;
@@ -134,8 +134,26 @@ public sealed partial class TrimPlaneCollection : IList
     }
 
     [Category("Miscellaneous")]
-    public TrimPlane this[int index]
+    public unsafe TrimPlane this[int index]
     {
+        get
+        {
+            if (index >= 0 && index < Count)
+            {
+                global::AecsTrimPlane* impObj = NativeMethods.GetTrimPlaneAt(m_pMember.GetImpObj(), index);
+                if (impObj != null)
+                {
+                    // The wrapper is created with autoDelete false, because the member still owns
+                    // the native trim plane.
+                    TrimPlane result = (TrimPlane)RXObject.Create((nint)impObj, false);
+                    GC.KeepAlive(this);
+                    return result;
+                }
+                GC.KeepAlive(this);
+                return null;
+            }
+            throw new ArgumentOutOfRangeException("index");
+        }
         set
         {
             throw new InvalidOperationException();
