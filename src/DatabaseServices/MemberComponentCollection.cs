@@ -39,8 +39,8 @@ namespace Autodesk.Aec.Structural.DatabaseServices
         object IList.this[int index] { get { return this[index]; } set { this[index] = ((Autodesk.Aec.Structural.DatabaseServices.MemberComponent)(value)); } }
 
         /// <summary>
-        /// Returns the new count, not the item's index; for example, adding to a list of 3 returns
-        /// 4, and 4 is one past the item's index.
+        /// Returns the new item's index, which is the new count minus one, since the style appends
+        /// the component.
         /// </summary>
         public unsafe int Add(Autodesk.Aec.Structural.DatabaseServices.MemberComponent item)
         {
@@ -53,7 +53,7 @@ namespace Autodesk.Aec.Structural.DatabaseServices
             // this runs only if AddComponent did not throw.
             Autodesk.AutoCAD.Runtime.Interop.SetAutoDelete(item, false);
 
-            int num = aecsp.aecsp_aecsDbMemberStyle_ComponentCount(m_pInstance.GetImpObj());
+            int num = aecsp.aecsp_aecsDbMemberStyle_ComponentCount(m_pInstance.GetImpObj()) - 1;
             GC.KeepAlive(this);
             return num;
         }
