@@ -225,6 +225,11 @@ template <class T> static int setEnum(int& field, T value, int low, int high)
     return eOk;
 }
 
+static AecGeBoundBox2d unite(const AecGeBoundBox2d& a, const AecGeBoundBox2d& b)
+{
+    return {std::min(a.minX, b.minX), std::min(a.minY, b.minY), std::max(a.maxX, b.maxX), std::max(a.maxY, b.maxY)};
+}
+
 static void syncTrimPlaneCount(AecsDbMember* m) { m->internal.trimPlaneCount = (int)m->planes.size(); }
 
 // The node's outline is the unit square; mirror flips it across the y axis, then it is rotated
@@ -239,8 +244,8 @@ static int nodeExtents(AecsMemberNodeComponent* n, int level, AecGeBoundBox2d* b
         double x = n->mirror ? -square[i].x : square[i].x, y = square[i].y;
         double rx = (x * std::cos(n->rotation) - y * std::sin(n->rotation)) * n->scale;
         double ry = (x * std::sin(n->rotation) + y * std::cos(n->rotation)) * n->scale;
-        if (i == 0) *box = {rx, ry, rx, ry};
-        *box = {std::min(box->minX, rx), std::min(box->minY, ry), std::max(box->maxX, rx), std::max(box->maxY, ry)};
+        AecGeBoundBox2d corner = {rx, ry, rx, ry};
+        *box = i == 0 ? corner : unite(*box, corner);
     }
     return eOk;
 }
@@ -292,8 +297,7 @@ API int Module1_qr(AecsDbMember* m, int level, int index, AecGeBoundBox2d* box, 
     {
         AecGeBoundBox2d one;
         if (c->priority > priority || componentExtents(c, index == 0 ? c->startNode : c->endNode, level, &one) != eOk) continue;
-        *box = found ? AecGeBoundBox2d{std::min(box->minX, one.minX), std::min(box->minY, one.minY),
-                                       std::max(box->maxX, one.maxX), std::max(box->maxY, one.maxY)} : one;
+        *box = found ? unite(*box, one) : one;
         found = true;
     }
     return found ? eOk : eNotApplicable;
