@@ -6,9 +6,9 @@ using StandIn;
 /// <summary>Does the host's part: creates native objects of the stand-in and wraps them.</summary>
 static class Make
 {
-    public static T Wrapped<T>(string nativeClass, bool autoDelete = true) where T : RXObject
+    public static T Wrapped<T>(string nativeClass) where T : RXObject
     {
-        return (T)RXObject.Create(Host.Create(nativeClass), autoDelete);
+        return (T)RXObject.Create(Host.Create(nativeClass), true);
     }
 
     public static MemberComponent Component(string name)
