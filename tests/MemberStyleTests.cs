@@ -72,6 +72,8 @@ public class MemberStyleTests
         Assert.Null(style.Components.GetComponent(3));
         Assert.Throws<ArgumentOutOfRangeException>(() => style.Components.RemoveAt(2));
         Assert.Throws<ArgumentException>(() => style.Components.CopyTo(new MemberComponent[2], 1));
+        Host.SetOpenForWrite(style.UnmanagedObject, false);
+        Assert.Throws<ExternalException>(() => style.Components.RemoveAt(0));
         Assert.Equal(2, style.Components.Count);
     }
 

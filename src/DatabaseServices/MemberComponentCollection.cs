@@ -166,8 +166,8 @@ namespace Autodesk.Aec.Structural.DatabaseServices
         {
             if (index >= 0 && index < aecsp.aecsp_aecsDbMemberStyle_ComponentCount(m_pInstance.GetImpObj()))
             {
-                // The status from RemoveComponent is not passed to Check here, unlike in Clear.
-                aecsp.aecsp_aecsDbMemberStyle_RemoveComponent(m_pInstance.GetImpObj(), ((int)(index)));
+                // The status from RemoveComponent is passed to Check here, as in Clear.
+                Autodesk.AutoCAD.Runtime.Interop.Check(aecsp.aecsp_aecsDbMemberStyle_RemoveComponent(m_pInstance.GetImpObj(), ((int)(index))));
                 GC.KeepAlive(this);
             }
             else

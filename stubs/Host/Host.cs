@@ -26,6 +26,9 @@ namespace StandIn
         [DllImport(Library, EntryPoint = "host_set_member")]
         public static extern void SetMember(IntPtr member, IntPtr style, double[] start, double[] end, int geometryType);
 
+        [DllImport(Library, EntryPoint = "host_set_open_for_write")]
+        public static extern void SetOpenForWrite(IntPtr style, [MarshalAs(UnmanagedType.U1)] bool open);
+
         [DllImport(Library, EntryPoint = "host_set_name", CharSet = CharSet.Unicode)]
         public static extern void SetName(IntPtr component, string name);
 

@@ -10,7 +10,7 @@
 
 #define API extern "C" __attribute__((visibility("default")))
 
-enum Status { eOk = 0, eInvalidInput = 3, eNullPtr = 5, eInvalidIndex = 9, eNotApplicable = 11 };
+enum Status { eOk = 0, eInvalidInput = 3, eNullPtr = 5, eInvalidIndex = 9, eNotApplicable = 11, eNotOpenForWrite = 12 };
 
 // Every object the stand-in hands out is registered with its native class name, so that
 // RXObject.Create can find its wrapper and an owner can free it.
@@ -75,7 +75,7 @@ struct AecsMemberComponent
 
 struct AecsDbMemberStyle
 {
-    bool autoTrim = false;
+    bool autoTrim = false, openForWrite = true;
     std::vector<AecsMemberComponent*> components;
     ~AecsDbMemberStyle() { for (auto c : components) destroy(c); }
 };
@@ -166,6 +166,9 @@ API void host_set_member(AecsDbMember* m, AecsDbMemberStyle* style, const double
     std::copy(end, end + 3, m->end);
     m->geometry = geometry;
 }
+
+// A style that the host has not opened for write refuses changes to its component list.
+API void host_set_open_for_write(AecsDbMemberStyle* s, bool open) { s->openForWrite = open; }
 
 API void host_set_name(AecsMemberComponent* c, const char16_t* name) { c->name = name; }
 
@@ -395,6 +398,7 @@ API int aecsp_aecsDbMemberStyle_ComponentCount(AecsDbMemberStyle* s) { return (i
 API int aecsp_aecsDbMemberStyle_AddComponent(AecsDbMemberStyle* s, AecsMemberComponent* c)
 {
     if (!c) return eNullPtr;
+    if (!s->openForWrite) return eNotOpenForWrite;
     unsigned short id = 1;
     while (std::any_of(s->components.begin(), s->components.end(), [id](AecsMemberComponent* o) { return o->id == id; })) id++;
     c->id = id;
@@ -411,12 +415,16 @@ API AecsMemberComponent* aecsp_aecsDbMemberStyle_GetComponentByID(AecsDbMemberSt
     return nullptr;
 }
 
-API int aecsp_aecsDbMemberStyle_RemoveComponent(AecsDbMemberStyle* s, int index) { return removeAt(s->components, index); }
+API int aecsp_aecsDbMemberStyle_RemoveComponent(AecsDbMemberStyle* s, int index)
+{
+    return s->openForWrite ? removeAt(s->components, index) : eNotOpenForWrite;
+}
 
 API int aecsp_aecsDbMemberStyle_SwapComponent(AecsDbMemberStyle* s, int index1, int index2)
 {
     int last = (int)s->components.size() - 1;
     if (!inRange(index1, 0, last) || !inRange(index2, 0, last)) return eInvalidInput;
+    if (!s->openForWrite) return eNotOpenForWrite;
     std::swap(s->components[index1], s->components[index2]);
     return eOk;
 }
