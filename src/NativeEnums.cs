@@ -1,5 +1,5 @@
 // The native enums that the binding's signatures name. Each has the values of its managed twin in
-// AsmPort.cs, since the code casts between them by value.
+// Enums.cs, since the code casts between them by value.
 namespace AecStructural
 {
     internal enum Justification { Baseline = 0, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
