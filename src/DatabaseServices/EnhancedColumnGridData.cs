@@ -67,7 +67,7 @@ public class EnhancedColumnGridData : DisposableWrapper
         // A null pointer means nothing was ever attached, so there is nothing to clean up or free.
         if (impObj != null)
         {
-            Module1.jv(impObj);
+            Module1.DestroyEnhancedColumnGridData(impObj);
             Module1.delete(impObj, 96ul);
         }
         GC.KeepAlive(this);

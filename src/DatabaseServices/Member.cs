@@ -52,7 +52,7 @@ public sealed class Member : LayoutTool
     {
         get
         {
-            global::AecStructural.Justification result = Module1.rc(GetImpObj());
+            global::AecStructural.Justification result = Module1.GetJustification(GetImpObj());
             GC.KeepAlive(this);
             return (Justification)result;
         }
@@ -60,7 +60,7 @@ public sealed class Member : LayoutTool
         {
             // Interop.Check turns a failing native status into an exception, so a rejected value
             // never fails silently.
-            Interop.Check((int)Module1.rd(GetImpObj(), (global::AecStructural.Justification)value));
+            Interop.Check((int)Module1.SetJustification(GetImpObj(), (global::AecStructural.Justification)value));
             GC.KeepAlive(this);
         }
     }
@@ -70,13 +70,13 @@ public sealed class Member : LayoutTool
     {
         get
         {
-            global::AecStructural.MemberType result = Module1.qz(GetImpObj());
+            global::AecStructural.MemberType result = Module1.GetMemberType(GetImpObj());
             GC.KeepAlive(this);
             return (MemberType)result;
         }
         set
         {
-            Interop.Check((int)Module1.ra(GetImpObj(), (global::AecStructural.MemberType)value));
+            Interop.Check((int)Module1.SetMemberType(GetImpObj(), (global::AecStructural.MemberType)value));
             GC.KeepAlive(this);
         }
     }
@@ -87,13 +87,13 @@ public sealed class Member : LayoutTool
     {
         get
         {
-            double result = Module1.qy(GetImpObj());
+            double result = Module1.GetStartOffset(GetImpObj());
             GC.KeepAlive(this);
             return result;
         }
         set
         {
-            Interop.Check((int)Module1.qx(GetImpObj(), value));
+            Interop.Check((int)Module1.SetStartOffset(GetImpObj(), value));
             GC.KeepAlive(this);
         }
     }
@@ -104,13 +104,13 @@ public sealed class Member : LayoutTool
     {
         get
         {
-            double result = Module1.qw(GetImpObj());
+            double result = Module1.GetEndOffset(GetImpObj());
             GC.KeepAlive(this);
             return result;
         }
         set
         {
-            Interop.Check((int)Module1.qv(GetImpObj(), value));
+            Interop.Check((int)Module1.SetEndOffset(GetImpObj(), value));
             GC.KeepAlive(this);
         }
     }
@@ -121,7 +121,7 @@ public sealed class Member : LayoutTool
     /// </summary>
     public unsafe void SetStartEndOffset(double startOffset, double endOffset)
     {
-        Interop.Check((int)Module1.qu(GetImpObj(), startOffset, endOffset));
+        Interop.Check((int)Module1.SetStartEndOffset(GetImpObj(), startOffset, endOffset));
         GC.KeepAlive(this);
     }
 
@@ -131,13 +131,13 @@ public sealed class Member : LayoutTool
     {
         get
         {
-            double result = Module1.qt(GetImpObj());
+            double result = Module1.GetRoll(GetImpObj());
             GC.KeepAlive(this);
             return result;
         }
         set
         {
-            Interop.Check((int)Module1.qs(GetImpObj(), value));
+            Interop.Check((int)Module1.SetRoll(GetImpObj(), value));
             GC.KeepAlive(this);
         }
     }
@@ -147,13 +147,13 @@ public sealed class Member : LayoutTool
     {
         get
         {
-            global::AecStructural.TrimType result = Module1.pz(GetImpObj());
+            global::AecStructural.TrimType result = Module1.GetAutoTrim(GetImpObj());
             GC.KeepAlive(this);
             return (TrimType)result;
         }
         set
         {
-            Interop.Check((int)Module1.qa(GetImpObj(), (global::AecStructural.TrimType)value));
+            Interop.Check((int)Module1.SetAutoTrim(GetImpObj(), (global::AecStructural.TrimType)value));
             GC.KeepAlive(this);
         }
     }
@@ -199,7 +199,7 @@ public sealed class Member : LayoutTool
         }
         // The arguments go to the native call in the order detail level, index, box pointer,
         // priority, which differs from this method's parameter order.
-        Interop.Check((int)Module1.qr(db, (global::AecStructural.DetailLevel)detailLevel, index, ptr, priority));
+        Interop.Check((int)Module1.FindExtentsAtNode(db, (global::AecStructural.DetailLevel)detailLevel, index, ptr, priority));
         GC.KeepAlive(this);
         return boundBox2d;
     }
@@ -210,7 +210,7 @@ public sealed class Member : LayoutTool
         [return: MarshalAs(UnmanagedType.U1)]
         get
         {
-            bool result = Module1.qq(GetImpObj());
+            bool result = Module1.SupportsBaseCurveCommands(GetImpObj());
             GC.KeepAlive(this);
             return result;
         }
@@ -222,7 +222,7 @@ public sealed class Member : LayoutTool
     {
         get
         {
-            double result = Module1.qn(GetImpObj());
+            double result = Module1.GetLength(GetImpObj());
             GC.KeepAlive(this);
             return result;
         }
@@ -233,7 +233,7 @@ public sealed class Member : LayoutTool
     {
         get
         {
-            global::AecStructural.GeomType result = Module1.ql(GetImpObj());
+            global::AecStructural.GeomType result = Module1.GetGeometryType(GetImpObj());
             GC.KeepAlive(this);
             return (GeometryType)result;
         }
@@ -244,13 +244,13 @@ public sealed class Member : LayoutTool
     {
         get
         {
-            global::AecStructural.OverallJustification result = Module1.qj(GetImpObj());
+            global::AecStructural.OverallJustification result = Module1.GetJustificationOverallExtents(GetImpObj());
             GC.KeepAlive(this);
             return (OverallJustification)result;
         }
         set
         {
-            Interop.Check((int)Module1.qk(GetImpObj(), (global::AecStructural.OverallJustification)value));
+            Interop.Check((int)Module1.SetJustificationOverallExtents(GetImpObj(), (global::AecStructural.OverallJustification)value));
             GC.KeepAlive(this);
         }
     }
@@ -260,13 +260,13 @@ public sealed class Member : LayoutTool
     {
         get
         {
-            global::AecStructural.ComponentsJustification result = Module1.qh(GetImpObj());
+            global::AecStructural.ComponentsJustification result = Module1.GetJustificationComponentsExtents(GetImpObj());
             GC.KeepAlive(this);
             return (ComponentsJustification)result;
         }
         set
         {
-            Interop.Check((int)Module1.qi(GetImpObj(), (global::AecStructural.ComponentsJustification)value));
+            Interop.Check((int)Module1.SetJustificationComponentsExtents(GetImpObj(), (global::AecStructural.ComponentsJustification)value));
             GC.KeepAlive(this);
         }
     }
@@ -279,7 +279,7 @@ public sealed class Member : LayoutTool
         {
             byte result;
             // Normalizes the native result to 0 or 1 before it is returned as a one-byte bool.
-            if (!Module1.qc(GetImpObj()))
+            if (!Module1.IsSimple(GetImpObj()))
             {
                 result = 0;
             }
@@ -326,7 +326,7 @@ public sealed class Member : LayoutTool
     {
         get
         {
-            int result = Module1.px(GetImpObj());
+            int result = Module1.GetBodyModifierCount(GetImpObj());
             GC.KeepAlive(this);
             return result;
         }
@@ -340,7 +340,7 @@ public sealed class Member : LayoutTool
     {
         get
         {
-            int result = Module1.pw(GetImpObj());
+            int result = Module1.GetInterferenceCount(GetImpObj());
             GC.KeepAlive(this);
             return result;
         }

@@ -83,7 +83,7 @@ public sealed partial class MemberBodyModifierCollection : IList
     public unsafe int Add(MemberBodyModifier value)
     {
         // Hands the modifier's native object to the member. After this, the member owns it.
-        Interop.Check((int)Module1.sb(m_pMember.GetImpObj(), (global::AecsMemberBodyModifier*)((nint)value.UnmanagedObject).ToPointer()));
+        Interop.Check((int)Module1.AddBodyModifier(m_pMember.GetImpObj(), (global::AecsMemberBodyModifier*)((nint)value.UnmanagedObject).ToPointer()));
         // Turns off auto-delete so disposing the managed wrapper cannot free a native object the
         // member now owns.
         Interop.SetAutoDelete(value, false);
@@ -154,7 +154,7 @@ public sealed partial class MemberBodyModifierCollection : IList
     {
         get
         {
-            int result = Module1.px(m_pMember.GetImpObj());
+            int result = Module1.GetBodyModifierCount(m_pMember.GetImpObj());
             GC.KeepAlive(this);
             return result;
         }
@@ -165,9 +165,9 @@ public sealed partial class MemberBodyModifierCollection : IList
     {
         get
         {
-            if (index >= 0 && index < Module1.px(m_pMember.GetImpObj()))
+            if (index >= 0 && index < Module1.GetBodyModifierCount(m_pMember.GetImpObj()))
             {
-                global::AecsMemberBodyModifier* impObj = Module1.sc(m_pMember.GetImpObj(), index);
+                global::AecsMemberBodyModifier* impObj = Module1.GetBodyModifierAt(m_pMember.GetImpObj(), index);
                 if (impObj != null)
                 {
                     // Created with autoDelete false, because the member keeps ownership of the
@@ -189,7 +189,7 @@ public sealed partial class MemberBodyModifierCollection : IList
 
     public unsafe void RemoveAt(int index)
     {
-        Interop.Check((int)Module1.sa(m_pMember.GetImpObj(), index));
+        Interop.Check((int)Module1.RemoveBodyModifierAt(m_pMember.GetImpObj(), index));
         GC.KeepAlive(this);
     }
 
@@ -197,12 +197,12 @@ public sealed partial class MemberBodyModifierCollection : IList
     {
         // Deletes from the back so the remaining indexes do not shift. An empty list gives -1 and
         // skips the loop.
-        int num = Module1.px(m_pMember.GetImpObj()) - 1;
+        int num = Module1.GetBodyModifierCount(m_pMember.GetImpObj()) - 1;
         if (num >= 0)
         {
             do
             {
-                Interop.Check((int)Module1.sa(m_pMember.GetImpObj(), num));
+                Interop.Check((int)Module1.RemoveBodyModifierAt(m_pMember.GetImpObj(), num));
                 num--;
             }
             while (num >= 0);

@@ -32,13 +32,13 @@ public class MemberInterference : Autodesk.Aec.DatabaseServices.ImpObject
     {
         get
         {
-            global::AecsMemberInterference.ShrinkWrapEffect result = Module1.th(GetImpObj());
+            global::AecsMemberInterference.ShrinkWrapEffect result = Module1.GetShrinkWrapEffect(GetImpObj());
             GC.KeepAlive(this);
             return (MemberInterferenceShrinkWrapEffect)result;
         }
         set
         {
-            Interop.Check((int)Module1.tg(GetImpObj(), (global::AecsMemberInterference.ShrinkWrapEffect)value));
+            Interop.Check((int)Module1.SetShrinkWrapEffect(GetImpObj(), (global::AecsMemberInterference.ShrinkWrapEffect)value));
             GC.KeepAlive(this);
         }
     }
@@ -63,14 +63,14 @@ public class MemberInterference : Autodesk.Aec.DatabaseServices.ImpObject
         }
         // The collection's own native storage is passed as the output buffer, so the filled ids
         // show up in the returned managed object.
-        Module1.tf(db, intPtr);
+        Module1.GetEntityBlockRefPath(db, intPtr);
         GC.KeepAlive(this);
         return objectIdCollection;
     }
 
     public unsafe void UpdateBody()
     {
-        Interop.Check((int)Module1.te(GetImpObj()));
+        Interop.Check((int)Module1.UpdateBody(GetImpObj()));
         GC.KeepAlive(this);
     }
 
@@ -81,7 +81,7 @@ public class MemberInterference : Autodesk.Aec.DatabaseServices.ImpObject
         get
         {
             byte result;
-            if (!Module1.tc(GetImpObj()))
+            if (!Module1.GetFromBlockReference(GetImpObj()))
             {
                 result = 0;
             }
@@ -97,7 +97,7 @@ public class MemberInterference : Autodesk.Aec.DatabaseServices.ImpObject
         {
             // This setter returns no status and none is checked, so invalid writes are not
             // reported.
-            Module1.tb(GetImpObj(), value);
+            Module1.SetFromBlockReference(GetImpObj(), value);
             GC.KeepAlive(this);
         }
     }
@@ -109,7 +109,7 @@ public class MemberInterference : Autodesk.Aec.DatabaseServices.ImpObject
         get
         {
             byte result;
-            if (!Module1.ta(GetImpObj()))
+            if (!Module1.GetBlockReferenceBroken(GetImpObj()))
             {
                 result = 0;
             }
@@ -124,7 +124,7 @@ public class MemberInterference : Autodesk.Aec.DatabaseServices.ImpObject
         set
         {
             // This setter also has no status check, just like FromBlockReference.
-            Module1.sz(GetImpObj(), value);
+            Module1.SetBlockReferenceBroken(GetImpObj(), value);
             GC.KeepAlive(this);
         }
     }

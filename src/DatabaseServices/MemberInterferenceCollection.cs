@@ -157,7 +157,7 @@ public sealed partial class MemberInterferenceCollection : IList
     {
         get
         {
-            int result = Module1.pw(m_pMember.GetImpObj());
+            int result = Module1.GetInterferenceCount(m_pMember.GetImpObj());
             GC.KeepAlive(this);
             return result;
         }
@@ -170,9 +170,9 @@ public sealed partial class MemberInterferenceCollection : IList
         {
             // The count is read again from native code on every access, so an index that was valid
             // before a removal can become out of range.
-            if (index >= 0 && index < Module1.pw(m_pMember.GetImpObj()))
+            if (index >= 0 && index < Module1.GetInterferenceCount(m_pMember.GetImpObj()))
             {
-                global::AecsMemberInterference* impObj = Module1.to(m_pMember.GetImpObj(), index);
+                global::AecsMemberInterference* impObj = Module1.GetInterferenceAt(m_pMember.GetImpObj(), index);
                 if (impObj != null)
                 {
                     // The wrapper is created with autoDelete false, because the member still owns
@@ -194,7 +194,7 @@ public sealed partial class MemberInterferenceCollection : IList
 
     public unsafe void RemoveAt(int index)
     {
-        Interop.Check((int)Module1.tm(m_pMember.GetImpObj(), index));
+        Interop.Check((int)Module1.RemoveInterferenceAt(m_pMember.GetImpObj(), index));
         GC.KeepAlive(this);
     }
 
@@ -202,12 +202,12 @@ public sealed partial class MemberInterferenceCollection : IList
     {
         // Removes from the last index down to zero, so earlier indexes stay valid as items go.
         // With an empty list this starts at -1 and does nothing.
-        int num = Module1.pw(m_pMember.GetImpObj()) - 1;
+        int num = Module1.GetInterferenceCount(m_pMember.GetImpObj()) - 1;
         if (num >= 0)
         {
             do
             {
-                Interop.Check((int)Module1.tm(m_pMember.GetImpObj(), num));
+                Interop.Check((int)Module1.RemoveInterferenceAt(m_pMember.GetImpObj(), num));
                 num--;
             }
             while (num >= 0);

@@ -55,14 +55,14 @@ public sealed class MemberStyle : DictionaryRecord
         {
             // This is a plain on/off flag on the style, unlike Member.AutoTrim, which is a
             // TrimType.
-            bool result = Module1.rh(GetImpObj());
+            bool result = Module1.GetStyleAutoTrim(GetImpObj());
             GC.KeepAlive(this);
             return result;
         }
         [param: MarshalAs(UnmanagedType.U1)]
         set
         {
-            Interop.Check((int)Module1.ri(GetImpObj(), value));
+            Interop.Check((int)Module1.SetStyleAutoTrim(GetImpObj(), value));
             GC.KeepAlive(this);
         }
     }

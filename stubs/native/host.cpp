@@ -261,28 +261,28 @@ static int componentExtents(AecsMemberComponent* c, AecsMemberNodeComponent* nod
 
 // ---- Module1 ----
 
-API int Module1_rc(AecsDbMember* m) { return m->justification; }
-API int Module1_rd(AecsDbMember* m, int v) { return setEnum(m->justification, v, 0, 9); }
-API int Module1_qz(AecsDbMember* m) { return m->type; }
-API int Module1_ra(AecsDbMember* m, int v) { return setEnum(m->type, v, 0, 2); }
-API double Module1_qy(AecsDbMember* m) { return m->startOffset; }
-API int Module1_qx(AecsDbMember* m, double v) { m->startOffset = v; return eOk; }
-API double Module1_qw(AecsDbMember* m) { return m->endOffset; }
-API int Module1_qv(AecsDbMember* m, double v) { m->endOffset = v; return eOk; }
-API int Module1_qu(AecsDbMember* m, double start, double end) { m->startOffset = start; m->endOffset = end; return eOk; }
-API double Module1_qt(AecsDbMember* m) { return m->roll; }
-API int Module1_qs(AecsDbMember* m, double v) { m->roll = v; return eOk; }
-API int Module1_pz(AecsDbMember* m) { return m->autoTrim; }
-API int Module1_qa(AecsDbMember* m, int v) { return setEnum(m->autoTrim, v, -1, 1); }
-API int Module1_qj(AecsDbMember* m) { return m->overall; }
-API int Module1_qk(AecsDbMember* m, int v) { return setEnum(m->overall, v, 0, 1); }
-API int Module1_qh(AecsDbMember* m) { return m->components; }
-API int Module1_qi(AecsDbMember* m, int v) { return setEnum(m->components, v, 0, 1); }
-API int Module1_ql(AecsDbMember* m) { return m->geometry; }
-API bool Module1_qq(AecsDbMember* m) { return m->geometry != 2; }
-API bool Module1_qc(AecsDbMember* m) { return !m->style || m->style->components.size() <= 1; }
+API int Module1_GetJustification(AecsDbMember* m) { return m->justification; }
+API int Module1_SetJustification(AecsDbMember* m, int v) { return setEnum(m->justification, v, 0, 9); }
+API int Module1_GetMemberType(AecsDbMember* m) { return m->type; }
+API int Module1_SetMemberType(AecsDbMember* m, int v) { return setEnum(m->type, v, 0, 2); }
+API double Module1_GetStartOffset(AecsDbMember* m) { return m->startOffset; }
+API int Module1_SetStartOffset(AecsDbMember* m, double v) { m->startOffset = v; return eOk; }
+API double Module1_GetEndOffset(AecsDbMember* m) { return m->endOffset; }
+API int Module1_SetEndOffset(AecsDbMember* m, double v) { m->endOffset = v; return eOk; }
+API int Module1_SetStartEndOffset(AecsDbMember* m, double start, double end) { m->startOffset = start; m->endOffset = end; return eOk; }
+API double Module1_GetRoll(AecsDbMember* m) { return m->roll; }
+API int Module1_SetRoll(AecsDbMember* m, double v) { m->roll = v; return eOk; }
+API int Module1_GetAutoTrim(AecsDbMember* m) { return m->autoTrim; }
+API int Module1_SetAutoTrim(AecsDbMember* m, int v) { return setEnum(m->autoTrim, v, -1, 1); }
+API int Module1_GetJustificationOverallExtents(AecsDbMember* m) { return m->overall; }
+API int Module1_SetJustificationOverallExtents(AecsDbMember* m, int v) { return setEnum(m->overall, v, 0, 1); }
+API int Module1_GetJustificationComponentsExtents(AecsDbMember* m) { return m->components; }
+API int Module1_SetJustificationComponentsExtents(AecsDbMember* m, int v) { return setEnum(m->components, v, 0, 1); }
+API int Module1_GetGeometryType(AecsDbMember* m) { return m->geometry; }
+API bool Module1_SupportsBaseCurveCommands(AecsDbMember* m) { return m->geometry != 2; }
+API bool Module1_IsSimple(AecsDbMember* m) { return !m->style || m->style->components.size() <= 1; }
 
-API double Module1_qn(AecsDbMember* m)
+API double Module1_GetLength(AecsDbMember* m)
 {
     double dx = m->end[0] - m->start[0], dy = m->end[1] - m->start[1], dz = m->end[2] - m->start[2];
     return std::sqrt(dx * dx + dy * dy + dz * dz) + m->startOffset + m->endOffset;
@@ -290,7 +290,7 @@ API double Module1_qn(AecsDbMember* m)
 
 // Extents at node 0 (start) or 1 (end): the union over the style's components whose priority is
 // at most the given one and that have that node.
-API int Module1_qr(AecsDbMember* m, int level, int index, AecGeBoundBox2d* box, int priority)
+API int Module1_FindExtentsAtNode(AecsDbMember* m, int level, int index, AecGeBoundBox2d* box, int priority)
 {
     if (!inRange(level, 0, 2)) return eInvalidInput;
     if (!inRange(index, 0, 1)) return eInvalidIndex;
@@ -306,27 +306,27 @@ API int Module1_qr(AecsDbMember* m, int level, int index, AecGeBoundBox2d* box, 
     return found ? eOk : eNotApplicable;
 }
 
-API int Module1_px(AecsDbMember* m) { return (int)m->modifiers.size(); }
-API int Module1_pw(AecsDbMember* m) { return (int)m->interferences.size(); }
+API int Module1_GetBodyModifierCount(AecsDbMember* m) { return (int)m->modifiers.size(); }
+API int Module1_GetInterferenceCount(AecsDbMember* m) { return (int)m->interferences.size(); }
 
-API int Module1_sb(AecsDbMember* m, AecsMemberBodyModifier* b)
+API int Module1_AddBodyModifier(AecsDbMember* m, AecsMemberBodyModifier* b)
 {
     if (!b) return eNullPtr;
     m->modifiers.push_back(b);
     return eOk;
 }
-API AecsMemberBodyModifier* Module1_sc(AecsDbMember* m, int index) { return itemAt(m->modifiers, index); }
-API int Module1_sa(AecsDbMember* m, int index) { return removeAt(m->modifiers, index); }
+API AecsMemberBodyModifier* Module1_GetBodyModifierAt(AecsDbMember* m, int index) { return itemAt(m->modifiers, index); }
+API int Module1_RemoveBodyModifierAt(AecsDbMember* m, int index) { return removeAt(m->modifiers, index); }
 
-API AecsMemberInterference* Module1_to(AecsDbMember* m, int index) { return itemAt(m->interferences, index); }
-API int Module1_tm(AecsDbMember* m, int index) { return removeAt(m->interferences, index); }
+API AecsMemberInterference* Module1_GetInterferenceAt(AecsDbMember* m, int index) { return itemAt(m->interferences, index); }
+API int Module1_RemoveInterferenceAt(AecsDbMember* m, int index) { return removeAt(m->interferences, index); }
 
-API bool Module1_rh(AecsDbMemberStyle* s) { return s->autoTrim; }
-API int Module1_ri(AecsDbMemberStyle* s, bool v) { s->autoTrim = v; return eOk; }
+API bool Module1_GetStyleAutoTrim(AecsDbMemberStyle* s) { return s->autoTrim; }
+API int Module1_SetStyleAutoTrim(AecsDbMemberStyle* s, bool v) { s->autoTrim = v; return eOk; }
 
-API int Module1_th(AecsMemberInterference* i) { return i->shrinkWrap; }
-API int Module1_tg(AecsMemberInterference* i, int v) { return setEnum(i->shrinkWrap, v, 0, 2); }
-API int Module1_tf(AecsMemberInterference* i, std::vector<long long>* ids)
+API int Module1_GetShrinkWrapEffect(AecsMemberInterference* i) { return i->shrinkWrap; }
+API int Module1_SetShrinkWrapEffect(AecsMemberInterference* i, int v) { return setEnum(i->shrinkWrap, v, 0, 2); }
+API int Module1_GetEntityBlockRefPath(AecsMemberInterference* i, std::vector<long long>* ids)
 {
     if (!ids) return eNullPtr;
     *ids = i->path;
@@ -334,14 +334,14 @@ API int Module1_tf(AecsMemberInterference* i, std::vector<long long>* ids)
 }
 // The body of an interference comes from the entity behind its block reference, which a broken
 // reference no longer reaches.
-API int Module1_te(AecsMemberInterference* i) { return i->broken ? eNotApplicable : eOk; }
-API bool Module1_tc(AecsMemberInterference* i) { return i->fromBlockReference; }
-API void Module1_tb(AecsMemberInterference* i, bool v) { i->fromBlockReference = v; }
-API bool Module1_ta(AecsMemberInterference* i) { return i->broken; }
-API void Module1_sz(AecsMemberInterference* i, bool v) { i->broken = v; }
+API int Module1_UpdateBody(AecsMemberInterference* i) { return i->broken ? eNotApplicable : eOk; }
+API bool Module1_GetFromBlockReference(AecsMemberInterference* i) { return i->fromBlockReference; }
+API void Module1_SetFromBlockReference(AecsMemberInterference* i, bool v) { i->fromBlockReference = v; }
+API bool Module1_GetBlockReferenceBroken(AecsMemberInterference* i) { return i->broken; }
+API void Module1_SetBlockReferenceBroken(AecsMemberInterference* i, bool v) { i->broken = v; }
 
 // Clean-up before the block is freed; delete frees only a cleaned-up block of the right size.
-API void Module1_jv(AecEnhancedColumnGridData* d) { d->cleanedUp = true; }
+API void Module1_DestroyEnhancedColumnGridData(AecEnhancedColumnGridData* d) { d->cleanedUp = true; }
 API void Module1_delete(void* p, unsigned long long size)
 {
     const char* cls = host_class(p);
