@@ -41,7 +41,7 @@ internal static unsafe class Module1
 
     [DllImport(Library, EntryPoint = "Module1_GetShrinkWrapEffect")] internal static extern AecsMemberInterference.ShrinkWrapEffect GetShrinkWrapEffect(AecsMemberInterference* interference);
     [DllImport(Library, EntryPoint = "Module1_SetShrinkWrapEffect")] internal static extern Acad.ErrorStatus SetShrinkWrapEffect(AecsMemberInterference* interference, AecsMemberInterference.ShrinkWrapEffect value);
-    [DllImport(Library, EntryPoint = "Module1_GetEntityBlockRefPath")] internal static extern Acad.ErrorStatus GetEntityBlockRefPath(AecsMemberInterference* interference, NativeBlock24A* ids);
+    [DllImport(Library, EntryPoint = "Module1_GetEntityBlockRefPath")] internal static extern Acad.ErrorStatus GetEntityBlockRefPath(AecsMemberInterference* interference, AcDbObjectIdArray* ids);
     [DllImport(Library, EntryPoint = "Module1_UpdateBody")] internal static extern Acad.ErrorStatus UpdateBody(AecsMemberInterference* interference);
     [DllImport(Library, EntryPoint = "Module1_GetFromBlockReference")] [return: MarshalAs(UnmanagedType.U1)] internal static extern bool GetFromBlockReference(AecsMemberInterference* interference);
     [DllImport(Library, EntryPoint = "Module1_SetFromBlockReference")] internal static extern void SetFromBlockReference(AecsMemberInterference* interference, [MarshalAs(UnmanagedType.U1)] bool value);

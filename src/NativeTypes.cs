@@ -77,7 +77,7 @@ internal struct AecsMemberNodeId
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 24)]
-internal struct NativeBlock24A
+internal struct AcDbObjectIdArray
 {
     #pragma warning disable CS0169
     private long _;

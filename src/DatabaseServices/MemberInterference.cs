@@ -51,11 +51,11 @@ public class MemberInterference : Autodesk.Aec.DatabaseServices.ImpObject
     {
         ObjectIdCollection objectIdCollection = new ObjectIdCollection();
         AecsMemberInterference* db = GetImpObj();
-        NativeBlock24A* intPtr;
+        AcDbObjectIdArray* intPtr;
         if (objectIdCollection != null)
         {
             var impObj = objectIdCollection.UnmanagedObject;
-            intPtr = (NativeBlock24A*)impObj.ToPointer();
+            intPtr = (AcDbObjectIdArray*)impObj.ToPointer();
         }
         else
         {
