@@ -28,7 +28,7 @@ public class EnhancedColumnGridData : DisposableWrapper
     /// </summary>
     internal unsafe AecEnhancedColumnGridData* GetImpObj()
     {
-        void* value = ((nint)UnmanagedObject).ToPointer();
+        void* value = UnmanagedObject.ToPointer();
         GC.KeepAlive(this);
         return (AecEnhancedColumnGridData*)value;
     }

@@ -37,7 +37,7 @@ public sealed class Member : LayoutTool
     /// </summary>
     internal unsafe AecsDbMember* GetImpObj()
     {
-        void* value = ((nint)UnmanagedObject).ToPointer();
+        void* value = UnmanagedObject.ToPointer();
         GC.KeepAlive(this);
         return (AecsDbMember*)value;
     }
@@ -185,18 +185,8 @@ public sealed class Member : LayoutTool
         }
         BoundBox2d boundBox2d = new BoundBox2d();
         AecsDbMember* db = GetImpObj();
-        AecGeBoundBox2d* ptr;
-        // The box was just created, so this check always takes the first branch and passes the
-        // box's own native storage for the call to fill.
-        if (boundBox2d != null)
-        {
-            var impObj = boundBox2d.UnmanagedObject;
-            ptr = (AecGeBoundBox2d*)impObj.ToPointer();
-        }
-        else
-        {
-            ptr = null;
-        }
+        // The box's own native storage is passed for the call to fill.
+        AecGeBoundBox2d* ptr = (AecGeBoundBox2d*)boundBox2d.UnmanagedObject.ToPointer();
         // The arguments go to the native call in the order detail level, index, box pointer,
         // priority, which differs from this method's parameter order.
         Interop.Check((int)Module1.FindExtentsAtNode(db, (global::AecStructural.DetailLevel)detailLevel, index, ptr, priority));
@@ -277,18 +267,9 @@ public sealed class Member : LayoutTool
         [return: MarshalAs(UnmanagedType.U1)]
         get
         {
-            byte result;
-            // Normalizes the native result to 0 or 1 before it is returned as a one-byte bool.
-            if (!Module1.IsSimple(GetImpObj()))
-            {
-                result = 0;
-            }
-            else
-            {
-                result = 1;
-            }
+            bool result = Module1.IsSimple(GetImpObj());
             GC.KeepAlive(this);
-            return (byte)result != 0;
+            return result;
         }
     }
 

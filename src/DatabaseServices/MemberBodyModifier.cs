@@ -34,7 +34,7 @@ namespace Autodesk.Aec.Structural.DatabaseServices
             set
             {
                 AecsMemberBodyModifier* pMEMBERBODYMODIFIER = GetImpObj();
-                AModeler.Body* pBODY = ((value !=null) ? ((AModeler.Body*)((IntPtr)value.UnmanagedObject).ToPointer()) : null);
+                AModeler.Body* pBODY = ((value !=null) ? ((AModeler.Body*)value.UnmanagedObject.ToPointer()) : null);
 
                 Autodesk.AutoCAD.Runtime.Interop.Check(aecsp.aecsp_aecsMemberBodyModifier_SetBody(pMEMBERBODYMODIFIER, pBODY));
 

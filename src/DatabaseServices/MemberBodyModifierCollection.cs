@@ -29,7 +29,7 @@ public sealed partial class MemberBodyModifierCollection : IList
 
     public void CopyTo(MemberBodyModifier[] array, int index)
     {
-        ((ICollection)this).CopyTo((Array)array, index);
+        ((ICollection)this).CopyTo(array, index);
     }
 
     object ICollection.SyncRoot
@@ -83,7 +83,7 @@ public sealed partial class MemberBodyModifierCollection : IList
     public unsafe int Add(MemberBodyModifier value)
     {
         // Hands the modifier's native object to the member. After this, the member owns it.
-        Interop.Check((int)Module1.AddBodyModifier(m_pMember.GetImpObj(), (global::AecsMemberBodyModifier*)((nint)value.UnmanagedObject).ToPointer()));
+        Interop.Check((int)Module1.AddBodyModifier(m_pMember.GetImpObj(), (global::AecsMemberBodyModifier*)value.UnmanagedObject.ToPointer()));
         // Turns off auto-delete so disposing the managed wrapper cannot free a native object the
         // member now owns.
         Interop.SetAutoDelete(value, false);

@@ -124,15 +124,14 @@ namespace Autodesk.Aec.Structural.DatabaseServices
         }
 
         /// <summary>
-        /// Allocates a managed box and lets native code fill it in place through its pointer; the
-        /// null test on a freshly built object always passes.
+        /// Allocates a managed box and lets native code fill it in place through its pointer.
         /// </summary>
         public unsafe Autodesk.Aec.Geometry.BoundBox2d ExtentsAtStart(Autodesk.Aec.Structural.DetailLevel detailLevel)
         {
             Autodesk.Aec.Geometry.BoundBox2d ptr = new Autodesk.Aec.Geometry.BoundBox2d();
 
             AecsMemberComponent* pMEMBERCOMPONENT = GetImpObj();
-            AecAecGe.AecGeBoundBox2d* pEXTENTS = ((ptr != null) ? ((AecAecGe.AecGeBoundBox2d*)((IntPtr)ptr.UnmanagedObject).ToPointer()) : null);
+            AecAecGe.AecGeBoundBox2d* pEXTENTS = (AecAecGe.AecGeBoundBox2d*)ptr.UnmanagedObject.ToPointer();
 
             Autodesk.AutoCAD.Runtime.Interop.Check(aecsp.aecsp_aecsMemberComponent_ExtentsAtStart(pMEMBERCOMPONENT, (AecStructural.DetailLevel)detailLevel, pEXTENTS));
 
@@ -147,7 +146,7 @@ namespace Autodesk.Aec.Structural.DatabaseServices
             Autodesk.Aec.Geometry.BoundBox2d ptr = new Autodesk.Aec.Geometry.BoundBox2d();
 
             AecsMemberComponent* pMEMBERCOMPONENT = GetImpObj();
-            AecAecGe.AecGeBoundBox2d* pEXTENTS = ((ptr != null) ? ((AecAecGe.AecGeBoundBox2d*)((IntPtr)ptr.UnmanagedObject).ToPointer()) : null);
+            AecAecGe.AecGeBoundBox2d* pEXTENTS = (AecAecGe.AecGeBoundBox2d*)ptr.UnmanagedObject.ToPointer();
 
             Autodesk.AutoCAD.Runtime.Interop.Check(aecsp.aecsp_aecsMemberComponent_ExtentsAtEnd(pMEMBERCOMPONENT, (AecStructural.DetailLevel)detailLevel, pEXTENTS));
 

@@ -136,7 +136,7 @@ namespace Autodesk.Aec.Structural.DatabaseServices
                 // 0 through 2.
                 if (index >= 0 && index < aecsp.aecsp_aecsDbMemberStyle_ComponentCount(m_pInstance.GetImpObj()))
                 {
-                    AecsMemberComponent* pReturnValue = aecsp.aecsp_aecsDbMemberStyle_GetComponent(m_pInstance.GetImpObj(), ((int)(index)));
+                    AecsMemberComponent* pReturnValue = aecsp.aecsp_aecsDbMemberStyle_GetComponent(m_pInstance.GetImpObj(), index);
                     if (pReturnValue != null)
                     {
                         // The wrapper is created with autoDelete false because the style keeps
@@ -167,7 +167,7 @@ namespace Autodesk.Aec.Structural.DatabaseServices
             if (index >= 0 && index < aecsp.aecsp_aecsDbMemberStyle_ComponentCount(m_pInstance.GetImpObj()))
             {
                 // The status from RemoveComponent is passed to Check here, as in Clear.
-                Autodesk.AutoCAD.Runtime.Interop.Check(aecsp.aecsp_aecsDbMemberStyle_RemoveComponent(m_pInstance.GetImpObj(), ((int)(index))));
+                Autodesk.AutoCAD.Runtime.Interop.Check(aecsp.aecsp_aecsDbMemberStyle_RemoveComponent(m_pInstance.GetImpObj(), index));
                 GC.KeepAlive(this);
             }
             else
@@ -212,7 +212,7 @@ namespace Autodesk.Aec.Structural.DatabaseServices
 
             // InvalidInput is mapped to IndexOutOfRangeException, and any other failure status
             // goes to Check.
-            if (((Acad.ErrorStatus)result != Acad.ErrorStatus.InvalidInput))
+            if (result != Acad.ErrorStatus.InvalidInput)
             {
                 Autodesk.AutoCAD.Runtime.Interop.Check((int)result);
             }

@@ -17,7 +17,7 @@ public class MemberInterference : Autodesk.Aec.DatabaseServices.ImpObject
 {
     internal unsafe AecsMemberInterference* GetImpObj()
     {
-        void* value = ((nint)UnmanagedObject).ToPointer();
+        void* value = UnmanagedObject.ToPointer();
         GC.KeepAlive(this);
         return (AecsMemberInterference*)value;
     }
@@ -50,20 +50,11 @@ public class MemberInterference : Autodesk.Aec.DatabaseServices.ImpObject
     public unsafe ObjectIdCollection GetEntityBlockRefPath()
     {
         ObjectIdCollection objectIdCollection = new ObjectIdCollection();
-        AecsMemberInterference* db = GetImpObj();
-        AcDbObjectIdArray* intPtr;
-        if (objectIdCollection != null)
-        {
-            var impObj = objectIdCollection.UnmanagedObject;
-            intPtr = (AcDbObjectIdArray*)impObj.ToPointer();
-        }
-        else
-        {
-            intPtr = null;
-        }
+        AecsMemberInterference* interference = GetImpObj();
+        AcDbObjectIdArray* ids = (AcDbObjectIdArray*)objectIdCollection.UnmanagedObject.ToPointer();
         // The collection's own native storage is passed as the output buffer, so the filled ids
         // show up in the returned managed object.
-        Module1.GetEntityBlockRefPath(db, intPtr);
+        Module1.GetEntityBlockRefPath(interference, ids);
         GC.KeepAlive(this);
         return objectIdCollection;
     }
@@ -80,17 +71,9 @@ public class MemberInterference : Autodesk.Aec.DatabaseServices.ImpObject
         [return: MarshalAs(UnmanagedType.U1)]
         get
         {
-            byte result;
-            if (!Module1.GetFromBlockReference(GetImpObj()))
-            {
-                result = 0;
-            }
-            else
-            {
-                result = 1;
-            }
+            bool result = Module1.GetFromBlockReference(GetImpObj());
             GC.KeepAlive(this);
-            return (byte)result != 0;
+            return result;
         }
         [param: MarshalAs(UnmanagedType.U1)]
         set
@@ -108,17 +91,9 @@ public class MemberInterference : Autodesk.Aec.DatabaseServices.ImpObject
         [return: MarshalAs(UnmanagedType.U1)]
         get
         {
-            byte result;
-            if (!Module1.GetBlockReferenceBroken(GetImpObj()))
-            {
-                result = 0;
-            }
-            else
-            {
-                result = 1;
-            }
+            bool result = Module1.GetBlockReferenceBroken(GetImpObj());
             GC.KeepAlive(this);
-            return (byte)result != 0;
+            return result;
         }
         [param: MarshalAs(UnmanagedType.U1)]
         set

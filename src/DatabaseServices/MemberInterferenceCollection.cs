@@ -29,7 +29,7 @@ public sealed partial class MemberInterferenceCollection : IList
 
     public void CopyTo(MemberInterference[] array, int index)
     {
-        ((ICollection)this).CopyTo((Array)array, index);
+        ((ICollection)this).CopyTo(array, index);
     }
 
     object ICollection.SyncRoot

@@ -48,7 +48,7 @@ namespace Autodesk.Aec.Structural.DatabaseServices
             Autodesk.Aec.Geometry.BoundBox2d ptr = new Autodesk.Aec.Geometry.BoundBox2d();
 
             AecsMemberNodeComponent* pMEMBERNODECOMPONENT = GetImpObj();
-            AecAecGe.AecGeBoundBox2d* pEXTENTS = ((ptr != null) ? ((AecAecGe.AecGeBoundBox2d*)((IntPtr)ptr.UnmanagedObject).ToPointer()) : null);
+            AecAecGe.AecGeBoundBox2d* pEXTENTS = (AecAecGe.AecGeBoundBox2d*)ptr.UnmanagedObject.ToPointer();
 
             Autodesk.AutoCAD.Runtime.Interop.Check(aecsp.aecsp_aecsMemberNodeComponent_Extents(pMEMBERNODECOMPONENT, (AecStructural.DetailLevel)detailLevel, pEXTENTS));
 

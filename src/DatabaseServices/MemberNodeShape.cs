@@ -32,7 +32,7 @@ namespace Autodesk.Aec.Structural.DatabaseServices
         public unsafe void SetProfile(Autodesk.Aec.Structural.DetailLevel detailLevel, Autodesk.Aec.Geometry.Profile profile)
         {
             AecsDbMemberNodeShape* pMEMBERNODESHAPE = GetImpObj();
-            AecAecGe.AecGeProfile* pPROFILE = ((profile !=null) ? ((AecAecGe.AecGeProfile*)((IntPtr)profile.UnmanagedObject).ToPointer()) : null);
+            AecAecGe.AecGeProfile* pPROFILE = ((profile !=null) ? ((AecAecGe.AecGeProfile*)profile.UnmanagedObject.ToPointer()) : null);
 
             Autodesk.AutoCAD.Runtime.Interop.Check(aecsp.aecsp_aecsDbMemberNodeShape_SetProfile(pMEMBERNODESHAPE, (AecStructural.DetailLevel)detailLevel, pPROFILE));
             Autodesk.AutoCAD.Runtime.Interop.SetAutoDelete(profile, false);
@@ -73,7 +73,7 @@ namespace Autodesk.Aec.Structural.DatabaseServices
         public unsafe void AddCurve(Autodesk.Aec.Structural.DetailLevel detailLevel, Autodesk.AutoCAD.DatabaseServices.Polyline2d polyline2d)
         {
             AecsDbMemberNodeShape* pMEMBERNODESHAPE = GetImpObj();
-            AecAcDb.AcDb2dPolyline* pPolyline = ((polyline2d !=null) ? ((AecAcDb.AcDb2dPolyline*)((IntPtr)polyline2d.UnmanagedObject).ToPointer()) : null);
+            AecAcDb.AcDb2dPolyline* pPolyline = ((polyline2d !=null) ? ((AecAcDb.AcDb2dPolyline*)polyline2d.UnmanagedObject.ToPointer()) : null);
 
             Autodesk.AutoCAD.Runtime.Interop.Check(aecsp.aecsp_aecsDbMemberNodeShape_AddCurve(pMEMBERNODESHAPE, (AecStructural.DetailLevel)detailLevel, pPolyline));
             GC.KeepAlive(this);
@@ -82,7 +82,7 @@ namespace Autodesk.Aec.Structural.DatabaseServices
         public unsafe void AddCurve(Autodesk.Aec.Structural.DetailLevel detailLevel, Autodesk.AutoCAD.DatabaseServices.Polyline polyline)
         {
             AecsDbMemberNodeShape* pMEMBERNODESHAPE = GetImpObj();
-            AecAcDb.AcDbPolyline* pPolyline = ((polyline !=null) ? ((AecAcDb.AcDbPolyline*)((IntPtr)polyline.UnmanagedObject).ToPointer()) : null);
+            AecAcDb.AcDbPolyline* pPolyline = ((polyline !=null) ? ((AecAcDb.AcDbPolyline*)polyline.UnmanagedObject.ToPointer()) : null);
 
             Autodesk.AutoCAD.Runtime.Interop.Check(aecsp.aecsp_aecsDbMemberNodeShape_AddCurve(pMEMBERNODESHAPE, (AecStructural.DetailLevel)detailLevel, pPolyline));
             GC.KeepAlive(this);
@@ -95,7 +95,7 @@ namespace Autodesk.Aec.Structural.DatabaseServices
         public unsafe void AddCurve(Autodesk.Aec.Structural.DetailLevel detailLevel, Autodesk.AutoCAD.Geometry.Curve2d curve)
         {
             AecsDbMemberNodeShape* pMEMBERNODESHAPE = GetImpObj();
-            AcGe.AcGeCurve2d* pCurve = ((curve !=null) ? ((AcGe.AcGeCurve2d*)((IntPtr)curve.UnmanagedObject).ToPointer()) : null);
+            AcGe.AcGeCurve2d* pCurve = ((curve !=null) ? ((AcGe.AcGeCurve2d*)curve.UnmanagedObject.ToPointer()) : null);
 
             Autodesk.AutoCAD.Runtime.Interop.Check(aecsp.aecsp_aecsDbMemberNodeShape_AddCurve(pMEMBERNODESHAPE, (AecStructural.DetailLevel)detailLevel, pCurve));
             Autodesk.AutoCAD.Runtime.Interop.SetAutoDelete(curve, false);

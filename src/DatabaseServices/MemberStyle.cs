@@ -24,7 +24,7 @@ public sealed class MemberStyle : DictionaryRecord
 
     internal unsafe AecsDbMemberStyle* GetImpObj()
     {
-        void* value = ((nint)UnmanagedObject).ToPointer();
+        void* value = UnmanagedObject.ToPointer();
         GC.KeepAlive(this);
         return (AecsDbMemberStyle*)value;
     }

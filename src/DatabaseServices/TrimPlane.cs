@@ -32,7 +32,7 @@ namespace Autodesk.Aec.Structural.DatabaseServices
                 AecsTrimPlane* pTRIMPLANE = GetImpObj();
                 // A null plane is sent as a null pointer; the plane's ownership is not
                 // transferred, so the caller keeps it.
-                AcGe.AcGePlane* pPLANE = ((value !=null) ? ((AcGe.AcGePlane*)((IntPtr)value.UnmanagedObject).ToPointer()) : null);
+                AcGe.AcGePlane* pPLANE = ((value !=null) ? ((AcGe.AcGePlane*)value.UnmanagedObject.ToPointer()) : null);
 
                 Autodesk.AutoCAD.Runtime.Interop.Check(aecsp.aecsp_aecsTrimPlane_SetPlane(pTRIMPLANE, pPLANE));
 

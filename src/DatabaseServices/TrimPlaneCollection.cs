@@ -28,7 +28,7 @@ public sealed partial class TrimPlaneCollection : IList
 
     public void CopyTo(TrimPlane[] array, int index)
     {
-        ((ICollection)this).CopyTo((Array)array, index);
+        ((ICollection)this).CopyTo(array, index);
     }
 
     object ICollection.SyncRoot
