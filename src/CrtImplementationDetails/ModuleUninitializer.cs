@@ -81,8 +81,8 @@ namespace CrtImplementationDetails
       // One handler is hooked to both DomainUnload and ProcessExit, so whichever event fires runs
       // the registered handlers.
       EventHandler handler = new System.EventHandler(this.SingletonDomainUnload);
-      AppDomain.CurrentDomain.DomainUnload += new System.EventHandler(handler);
-      AppDomain.CurrentDomain.ProcessExit += new System.EventHandler(handler);
+      AppDomain.CurrentDomain.DomainUnload += handler;
+      AppDomain.CurrentDomain.ProcessExit += handler;
     }
 
     [SecuritySafeCritical]
@@ -94,7 +94,6 @@ namespace CrtImplementationDetails
       System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
       try
       {
-        System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
         // The ref flag records whether the lock was really taken, so finally releases it only when
         // it is held.
         System.Threading.Monitor.Enter(@lock, ref lockFlag);
@@ -126,7 +125,6 @@ namespace CrtImplementationDetails
       System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
       try
       {
-        System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
         System.Threading.Monitor.Enter(@lock, ref lockFlag);
         var enumerator = GetEnumerator();
         try
